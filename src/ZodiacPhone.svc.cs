@@ -74,7 +74,7 @@ namespace WcfService
             }
             try
             {
-                XDocument xdoc = XDocument.Load("http://www.findyourfate.com/rss/dailyhoroscope-feed.asp?sign=" + Result);
+                XDocument xdoc = XDocument.Load((Environment.GetEnvironmentVariable("FEED_URL") ?? "http://www.findyourfate.com/rss/dailyhoroscope-feed.asp?sign=") + Result);
                 var rssItems = from rss in xdoc.Descendants("item") select new { Description = rss.Element("description").Value };
                 // Each item overwrites Result, so the last description wins; with no items the
                 // sign name is returned.
