@@ -66,18 +66,17 @@ namespace WcfService
                     Result = "Pisces";
                     break;
                 
-                // Other numbers, zero and negatives included, still reach the feed request with
-                // this text as the sign.
+                // Other numbers, zero and negatives included, get this text without a feed request.
                 default:
-                    Result =  "service off...";
-                    break;
+                    return "service off...";
             }
             try
             {
                 XDocument xdoc = XDocument.Load((Environment.GetEnvironmentVariable("FEED_URL") ?? "http://www.findyourfate.com/rss/dailyhoroscope-feed.asp?sign=") + Result);
+                Result = "service off...";
                 var rssItems = from rss in xdoc.Descendants("item") select new { Description = rss.Element("description").Value };
-                // Each item overwrites Result, so the last description wins; with no items the
-                // sign name is returned.
+                // Each item overwrites Result, so the last description wins; with no items
+                // "service off..." is returned.
                 foreach (var p in rssItems)
                 {
                     Result = p.Description;
